@@ -695,6 +695,8 @@ namespace DataLogger1
         {
             System.IO.TextWriter w;
             w = new System.IO.StreamWriter(confFilePath);
+            // loadConfigData splits on CR, so lines end with CR LF on every platform.
+            w.NewLine = Constants.vbCrLf;
             w.WriteLine(DateTimePicker1.Value.Day.ToString());
             w.WriteLine(DateTimePicker1.Value.Month.ToString());
             w.WriteLine(DateTimePicker1.Value.Year.ToString());
