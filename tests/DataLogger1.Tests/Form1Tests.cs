@@ -13,7 +13,7 @@ namespace DataLogger1.Tests
 {
     public class Form1Tests
     {
-        static readonly string[] Names = { "Temp", "Flow", "Level", "Pressure", "A5", "A6", "A7", "A8" };
+        internal static readonly string[] Names = { "Temp", "Flow", "Level", "Pressure", "A5", "A6", "A7", "A8" };
 
         static void Choose(ComboBox box, string port)
         {

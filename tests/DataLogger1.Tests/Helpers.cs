@@ -38,7 +38,7 @@ namespace DataLogger1.Tests
                 try
                 {
                     Environment.CurrentDirectory = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
-                    File.WriteAllLines("D:\\channelNames.txt", new[] { "Temp", "Flow", "Level", "Pressure", "A5", "A6", "A7", "A8" });
+                    File.WriteAllLines("D:\\channelNames.txt", Form1Tests.Names);
                     body();
                 }
                 catch (Exception e) { error = e; }
