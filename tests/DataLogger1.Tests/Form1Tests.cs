@@ -44,6 +44,13 @@ namespace DataLogger1.Tests
 
         static string[] Cells(DataGridViewRow row) => row.Cells.Cast<DataGridViewCell>().Select(c => Convert.ToString(c.Value)).ToArray();
 
+        // The recorded row whose first cell reads first, once a tick has added it.
+        static DataGridViewRow Row(Form1 form, string first)
+        {
+            Ui.WaitFor(() => form.DataGridView1.Rows.Cast<DataGridViewRow>().Any(r => Cells(r)[0] == first));
+            return form.DataGridView1.Rows.Cast<DataGridViewRow>().First(r => Cells(r)[0] == first);
+        }
+
         [Fact]
         public void Start_ListsTheChannelNamesAndThePorts() => Ui.Run(() =>
         {
@@ -130,16 +137,13 @@ namespace DataLogger1.Tests
                 said.Clear();
                 // a stray record before AN0 is passed over
                 pty.Send("AN7999\r\nAN0100\r\nAN1200\r\nAN2300\r\nAN3400\r\nAN4500\r\nAN5600\r\nAN6700\r\nAN7800\r\n");
-                Ui.WaitFor(() => form.DataGridView1.Rows.Cast<DataGridViewRow>().Any(r => Cells(r)[0] == "100"));
-                var row = form.DataGridView1.Rows.Cast<DataGridViewRow>().First(r => Cells(r)[0] == "100");
-                Assert.Equal(new[] { "100", "200", "300", "400", "500", "600", "700", "800" }, Cells(row));
+                Assert.Equal(new[] { "100", "200", "300", "400", "500", "600", "700", "800" }, Cells(Row(form, "100")));
                 Assert.Equal(8, ((ArrayList)Ui.Field(form, "yValues")).Count);
                 Assert.Empty(said);
                 form.ComboBox11.SelectedIndex = 1;
                 pty.Send("AN0512\r\nAN1600\r\n");
+                Assert.Equal("2.930", Cells(Row(form, "2.500"))[1]);
                 Ui.WaitFor(() => said.Count > 0);
-                row = form.DataGridView1.Rows.Cast<DataGridViewRow>().First(r => Cells(r)[0] == "2.500");
-                Assert.Equal("2.930", Cells(row)[1]);
                 Assert.Equal("Channel 2 Threshold Overcrossed", said[0]);
             }
         });
