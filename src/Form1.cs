@@ -85,13 +85,24 @@ namespace DataLogger1
             string inLine;
             try
             {
+                // fill display mode parameter
+                ComboBox11.SelectedIndex = 0;
+                cmMngr1.SetPortNameValues(ComboBox1);
+                cmMngr1.SetPortNameValues(ComboBox10);
+                ComboBox1.SelectedIndex = 0;
+                ComboBox10.SelectedIndex = 0;
+            }
+            catch (Exception ex)
+            {
+            }
+            try
+            {
                 // fill channelname combobox
                 ComboBox4.Items.Clear();
                 ComboBox5.Items.Clear();
                 ComboBox6.Items.Clear();
-                // The first lines of the channel-name file fill the three per-panel channel lists;
-                // if the file is missing, the rest of this block, including the port lists, is
-                // skipped.
+                // The lines of the channel-name file fill the three per-panel channel lists; if the
+                // file is missing, the error is shown and these lists stay empty.
                 var objReader = new System.IO.StreamReader(setFilepath);
                 while (true)
                 {
@@ -106,25 +117,18 @@ namespace DataLogger1
                 }
                 objReader.Close();
                 objReader = null;
-
-                // fill display mode parameter
-                ComboBox11.SelectedIndex = 0;
-                cmMngr1.SetPortNameValues(ComboBox1);
-                cmMngr1.SetPortNameValues(ComboBox10);
-                ComboBox1.SelectedIndex = 0;
-                ComboBox10.SelectedIndex = 0;
-
             }
             catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
 
             ComboBox2.SelectedIndex = 0;
             // Defaults the display range to all channels.
             ComboBox3.SelectedIndex = ComboBox3.Items.Count - 1;
-            ComboBox4.SelectedIndex = 0;
-            ComboBox5.SelectedIndex = 0;
-            ComboBox6.SelectedIndex = 0;
+            ComboBox4.SelectedIndex = Math.Min(0, ComboBox4.Items.Count - 1);
+            ComboBox5.SelectedIndex = Math.Min(0, ComboBox5.Items.Count - 1);
+            ComboBox6.SelectedIndex = Math.Min(0, ComboBox6.Items.Count - 1);
             PictureBox1.Height = plotsz + 50;
             PictureBox2.Height = plotsz + 50;
             PictureBox3.Height = plotsz + 50;
@@ -181,8 +185,8 @@ namespace DataLogger1
         // Handles the "Open Port"-button click event. Sets up port and adds event handler.
         private void Button1_Click(object sender, EventArgs e)
         {
-            // config is forced true, so the else branch never runs.
-            config = true;
+            // Opening needs the config file written by the Configure button.
+            config = System.IO.File.Exists(confFilePath);
             if (config)
             {
                 configSerialPort1();
@@ -191,8 +195,6 @@ namespace DataLogger1
                 rwCnt = 0;
                 tmvalues.Clear();
                 yValues.Clear();
-                // Requires the config file written by the Configure button; if it is missing the
-                // exception escapes this handler.
                 loadConfigData();
                 portOpen = true;
                 offlinePlot = false;
@@ -719,12 +721,14 @@ namespace DataLogger1
             System.IO.TextReader r;
             r = new System.IO.StreamReader(confFilePath);
             inLine = r.ReadToEnd();
+            r.Close();
+            r = null;
             string[] str;
             // The file is split only on CR, so every field after the first still starts with LF;
             // Convert.ToInt32 accepts this surrounding whitespace.
             str = inLine.Split(Conversions.ToChar(Constants.vbCr));
             // Indexes follow the order written by saveConfigData: 7 is the interval, 8 the channel
-            // count and 11 the unit index.
+            // count, 9 the threshold channel, 10 the threshold percent and 11 the unit index.
             totChannels = System.Convert.ToInt32(str[8]);
             var grid = DataGridView1;
             setColumns(ref grid, totChannels);
@@ -758,9 +762,13 @@ namespace DataLogger1
             rwCnt = 0;
             tmvalues.Clear();
             yValues.Clear();
+            // A threshold left empty by a failed Configure leaves the alarm off.
+            if (Information.IsNumeric(str[10]))
+            {
+                thrChannel = System.Convert.ToInt32(str[9]);
+                ThrValue = (int)Math.Round(MAX_VALUE * Conversions.ToDouble(str[10]) / 100d);
+            }
             config = true;
-            r.Close();
-            r = null;
         }
 
         /// <summary>
@@ -778,9 +786,9 @@ namespace DataLogger1
             }
             ComboBox2.SelectedIndex = 0;
             ComboBox3.SelectedIndex = ComboBox3.Items.Count - 1;
-            ComboBox4.SelectedIndex = 0;
-            ComboBox5.SelectedIndex = 0;
-            ComboBox6.SelectedIndex = 0;
+            ComboBox4.SelectedIndex = Math.Min(0, ComboBox4.Items.Count - 1);
+            ComboBox5.SelectedIndex = Math.Min(0, ComboBox5.Items.Count - 1);
+            ComboBox6.SelectedIndex = Math.Min(0, ComboBox6.Items.Count - 1);
         }
 
         /// <summary>

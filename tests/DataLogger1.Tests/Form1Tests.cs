@@ -63,6 +63,17 @@ namespace DataLogger1.Tests
             Assert.Equal("8", form.ComboBox3.Text);
             Assert.NotNull(form.Icon);
             Assert.NotNull(form.PictureBox5.Image);
+
+            // without the channel-name file: the error is told, the ports are still listed
+            File.Delete("D:\\channelNames.txt");
+            var bare = new Form1();
+            var said = Ui.Answer(bare);
+            bare.Show();
+            Assert.Contains("channelNames.txt", said.Single());
+            Assert.Equal(SerialPort.GetPortNames(), bare.ComboBox1.Items.Cast<string>());
+            Assert.Empty(bare.ComboBox4.Items);
+            bare.setChanels(4);
+            Assert.Equal(4, bare.ComboBox3.Items.Count);
         });
 
         [Fact]
@@ -111,16 +122,21 @@ namespace DataLogger1.Tests
         {
             using (var pty = new Pty())
             {
-                Start(pty, 1, "50", out _).saveConfigData();
                 var form = Ui.Start();
                 var said = Ui.Answer(form);
                 Choose(form.ComboBox1, pty.Name);
+                form.Button1.PerformClick();
+                Assert.Equal(new[] { "Please configure the data logger under settings tab" }, said);
+                said.Clear();
+                Start(pty, 1, "50", out _).saveConfigData();
                 form.Button1.PerformClick();
                 Assert.Empty(said);
                 Assert.Equal(13u, pty.Line().Item1);
                 Assert.Equal(4, form.DataGridView1.Columns.Count);
                 Assert.Equal(60000, form.Timer1.Interval);
                 Assert.Equal(new object[] { 1, 2, 3, 4 }, form.ComboBox2.Items.Cast<object>());
+                Assert.Equal(2, Ui.Field(form, "thrChannel")); // the saved threshold: channel 2 at 50 %
+                Assert.Equal(512, Ui.Field(form, "ThrValue"));
             }
         });
 
