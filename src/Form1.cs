@@ -525,7 +525,16 @@ namespace DataLogger1
                 strQry = string.Format("select * from [{0}$]", "DATA");
                 var objAdpt = new System.Data.OleDb.OleDbDataAdapter(strQry, strCnn);
                 var objDt = new DataSet();
-                objAdpt.Fill(objDt);
+                try
+                {
+                    objAdpt.Fill(objDt);
+                }
+                catch (Exception ex)
+                {
+                    // A file without the sheet DATA is reported and the grid is left as it is.
+                    MessageBox.Show(ex.Message);
+                    return;
+                }
                 DataGridView2.DataSource = objDt.Tables[0];
                 DataGridView2.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.DisplayedCells;
                 int cnt = DataGridView2.RowCount - 1;

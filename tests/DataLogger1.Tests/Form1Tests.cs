@@ -183,8 +183,8 @@ namespace DataLogger1.Tests
 
         static readonly int[][] Sheet = { new[] { 10, 20, 30, 40, 50, 60, 70, 80 }, new[] { 11, 21, 31, 41, 51, 61, 71, 81 }, new[] { 12, 22, 32, 42, 52, 62, 72, 82 } };
 
-        // A workbook whose sheet DATA holds a header row and the rows of Sheet.
-        static string Workbook()
+        // A workbook whose second sheet, DATA unless named otherwise, holds a header row and the rows of Sheet.
+        static string Workbook(string sheet = "DATA")
         {
             string path = Path.GetFullPath("readings.xlsx");
             var rows = new StringBuilder("<row>" + string.Concat(Names.Select(n => "<c t=\"inlineStr\"><is><t>" + n + "</t></is></c>")) + "</row>");
@@ -195,7 +195,7 @@ namespace DataLogger1.Tests
                 foreach (var part in new[]
                 {
                     new[] { "[Content_Types].xml", "<Types xmlns=\"http://schemas.openxmlformats.org/package/2006/content-types\"><Default Extension=\"xml\" ContentType=\"application/xml\"/></Types>" },
-                    new[] { "xl/workbook.xml", "<workbook xmlns=\"http://schemas.openxmlformats.org/spreadsheetml/2006/main\" xmlns:r=\"http://schemas.openxmlformats.org/officeDocument/2006/relationships\"><sheets><sheet name=\"Other\" sheetId=\"1\" r:id=\"rId1\"/><sheet name=\"DATA\" sheetId=\"2\" r:id=\"rId2\"/></sheets></workbook>" },
+                    new[] { "xl/workbook.xml", "<workbook xmlns=\"http://schemas.openxmlformats.org/spreadsheetml/2006/main\" xmlns:r=\"http://schemas.openxmlformats.org/officeDocument/2006/relationships\"><sheets><sheet name=\"Other\" sheetId=\"1\" r:id=\"rId1\"/><sheet name=\"" + sheet + "\" sheetId=\"2\" r:id=\"rId2\"/></sheets></workbook>" },
                     new[] { "xl/_rels/workbook.xml.rels", "<Relationships xmlns=\"http://schemas.openxmlformats.org/package/2006/relationships\"><Relationship Id=\"rId1\" Type=\"http://schemas.openxmlformats.org/officeDocument/2006/relationships/worksheet\" Target=\"worksheets/sheet1.xml\"/><Relationship Id=\"rId2\" Type=\"http://schemas.openxmlformats.org/officeDocument/2006/relationships/worksheet\" Target=\"worksheets/sheet2.xml\"/></Relationships>" },
                     new[] { "xl/worksheets/sheet1.xml", "<worksheet xmlns=\"http://schemas.openxmlformats.org/spreadsheetml/2006/main\"><sheetData><row><c><v>1</v></c></row></sheetData></worksheet>" },
                     new[] { "xl/worksheets/sheet2.xml", "<worksheet xmlns=\"http://schemas.openxmlformats.org/spreadsheetml/2006/main\"><sheetData>" + rows + "</sheetData></worksheet>" },
@@ -219,12 +219,19 @@ namespace DataLogger1.Tests
         });
 
         [Fact]
-        public void LoadData_Cancel_SaysSoAndLeavesTheGrid() => Ui.Run(() =>
+        public void LoadData_CancelOrNoSheetData_SaysSoAndLeavesTheGrid() => Ui.Run(() =>
         {
             var form = Ui.Start();
             var said = Ui.Answer(form);
             form.Button2.PerformClick();
             Assert.Equal(new[] { "You Cancelled !!!" }, said);
+            Assert.Null(form.DataGridView2.DataSource);
+            form.Dispose();
+
+            form = Ui.Start();
+            said = Ui.Answer(form, Workbook("Readings"));
+            form.Button2.PerformClick();
+            Assert.Contains("DATA$", said.Single());
             Assert.Null(form.DataGridView2.DataSource);
         });
 
