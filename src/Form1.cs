@@ -531,7 +531,8 @@ namespace DataLogger1
                 }
                 catch (Exception ex)
                 {
-                    // A file without the sheet DATA is reported and the grid is left as it is.
+                    // A file that cannot be read, such as one without the sheet DATA, is reported and the
+                    // grid is left as it is.
                     MessageBox.Show(ex.Message);
                     return;
                 }
