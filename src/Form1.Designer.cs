@@ -133,9 +133,9 @@ namespace DataLogger1
             TabPage1.SuspendLayout();
             TabPage2.SuspendLayout();
             GroupBox1.SuspendLayout();
-            (sec).BeginInit();
-            (min).BeginInit();
-            (hour).BeginInit();
+            sec.BeginInit();
+            min.BeginInit();
+            hour.BeginInit();
             ((System.ComponentModel.ISupportInitialize)(PictureBox5)).BeginInit();
             SuspendLayout();
             // 
@@ -756,7 +756,7 @@ namespace DataLogger1
             // 
             // PictureBox5
             // 
-            PictureBox5.Image = (System.Drawing.Image)(My.Resources.Resource1.elrivel_logo_galmemex);
+            PictureBox5.Image = My.Resources.Resource1.elrivel_logo_galmemex;
             PictureBox5.Location = new System.Drawing.Point(80, 12);
             PictureBox5.Name = "PictureBox5";
             PictureBox5.Size = new System.Drawing.Size(174, 57);
@@ -805,9 +805,9 @@ namespace DataLogger1
             TabPage2.PerformLayout();
             GroupBox1.ResumeLayout(false);
             GroupBox1.PerformLayout();
-            (sec).EndInit();
-            (min).EndInit();
-            (hour).EndInit();
+            sec.EndInit();
+            min.EndInit();
+            hour.EndInit();
             ((System.ComponentModel.ISupportInitialize)(PictureBox5)).EndInit();
             ResumeLayout(false);
             PerformLayout();

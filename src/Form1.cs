@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Linq;
-using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
@@ -240,7 +239,7 @@ namespace DataLogger1
             {
                 // Screen y is measured down from the top, so the value is subtracted from the axis
                 // baseline at Height - marginY.
-                g.DrawLine(pen, new Point(marginx + j * resX, PictureBox1.Height - marginY - i * resY), new Point(Conversions.ToInteger(Conversions.ToInteger(Conversions.ToInteger(Operators.AddObject(marginx, Operators.MultiplyObject(xvalues[k], resX))))), PictureBox1.Height - marginY - yvalues[k] * resY));
+                g.DrawLine(pen, new Point(marginx + j * resX, PictureBox1.Height - marginY - i * resY), new Point(Conversions.ToInteger(Operators.AddObject(marginx, Operators.MultiplyObject(xvalues[k], resX))), PictureBox1.Height - marginY - yvalues[k] * resY));
                 j = Conversions.ToInteger(xvalues[k]);
                 i = yvalues[k];
             }
@@ -394,7 +393,7 @@ namespace DataLogger1
                     // after splitting is stripped below so the numeric part parses.
                     strArr = cmMngr1.Message2.Split(Conversions.ToChar(Constants.vbCr));
                     cmMngr1.Message2 = "";
-                    for (int i = 0, loopTo = (unchecked(strArr.Length) - 1); i <= loopTo; i++)
+                    for (int i = 0, loopTo = strArr.Length - 1; i <= loopTo; i++)
                     {
                         if (strArr[i].Contains(Conversions.ToString(Constants.vbLf)))
                             strArr[i] = strArr[i].Replace(Conversions.ToString(Constants.vbLf), "");
@@ -406,7 +405,7 @@ namespace DataLogger1
                     int j = 0;
                     // j stays 0 when no "AN0" tag is found, so parsing then starts at the first
                     // record of the buffer.
-                    for (int i = 0, loopTo1 = (unchecked(strArr.Length) - 1); i <= loopTo1; i++)
+                    for (int i = 0, loopTo1 = strArr.Length - 1; i <= loopTo1; i++)
                     {
                         if (strArr[i].Contains("AN0"))
                         {
@@ -420,7 +419,7 @@ namespace DataLogger1
                         // Reads at most totChannels records starting at the "AN0" record, clipped
                         // to the end of the buffer; for example with j = 2, totChannels = 8 and 6
                         // records the limit is 5.
-                        int lnLmt = (int)Math.Min(j + totChannels - 1, unchecked(strArr.Length) - 1);
+                        int lnLmt = Math.Min(j + totChannels - 1, strArr.Length - 1);
                         int k = m;
                         while (k <= lnLmt)
                         {
@@ -438,7 +437,7 @@ namespace DataLogger1
                                         // Voltage mode scales the raw count by Vmax / totalCount;
                                         // with the defaults a count of 512 shows as 512 * 5 / 1024
                                         // = 2.500.
-                                        DataGridView1.Rows[rwCnt].Cells[k - j].Value = string.Format("{0:n3}", val * (Vmax / (double)totalCount));
+                                        DataGridView1.Rows[rwCnt].Cells[k - j].Value = string.Format("{0:n3}", val * (Vmax / totalCount));
                                     }
                                     // The threshold compares the raw count, not the displayed
                                     // voltage, against ThrValue; the box appears on every tick
@@ -718,7 +717,7 @@ namespace DataLogger1
             w.WriteLine(ComboBox7.Items[ComboBox7.SelectedIndex].ToString());
             w.WriteLine(TextBox2.Text);
             w.WriteLine(ComboBox8.Items[ComboBox8.SelectedIndex].ToString());
-            w.WriteLine(RuntimeHelpers.GetObjectValue(ComboBox9.Items[ComboBox9.SelectedIndex]));
+            w.WriteLine(ComboBox9.Items[ComboBox9.SelectedIndex].ToString());
             w.WriteLine(TextBox1.Text);
             w.WriteLine(ComboBox7.SelectedIndex.ToString());
             w.Flush();
