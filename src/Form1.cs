@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
-using System.Linq;
 using System.Windows.Forms;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
@@ -115,7 +114,6 @@ namespace DataLogger1
                     ComboBox6.Items.Add(inLine);
                 }
                 objReader.Close();
-                objReader = null;
             }
             catch (Exception ex)
             {
@@ -137,7 +135,7 @@ namespace DataLogger1
             ComboBox9.SelectedIndex = 1;
         }
         // Create gridview Columns
-        public void setColumns(ref DataGridView dtgridVw, int ClumnCnt)
+        public void setColumns(DataGridView dtgridVw, int ClumnCnt)
         {
             dtgridVw.Columns.Clear();
             for (int i = 0, loopTo = ClumnCnt - 1; i <= loopTo; i++)
@@ -332,7 +330,7 @@ namespace DataLogger1
             }
 
             // converted arraylist values to one dimensional array
-            var tmp = new int[valList.Count - 1 + 1];
+            var tmp = new int[valList.Count];
             for (int j = 0, loopTo1 = valList.Count - 1; j <= loopTo1; j++)
             {
                 try
@@ -355,7 +353,7 @@ namespace DataLogger1
             var valList = new ArrayList();
             for (int i = 0, loopTo = DataGridView2.Rows.Count - 1; i <= loopTo; i++)
                 valList.Add(DataGridView2.Rows[i].Cells[chnNo - 1].Value);
-            int[] tmp = new int[valList.Count - 1 + 1];
+            int[] tmp = new int[valList.Count];
             for (int j = 0, loopTo1 = valList.Count - 1; j <= loopTo1; j++)
                 tmp[j] = Conversions.ToInteger(valList[j]);
             return tmp;
@@ -415,12 +413,11 @@ namespace DataLogger1
                     }
 
                     {
-                        var m = j;
                         // Reads at most totChannels records starting at the "AN0" record, clipped
                         // to the end of the buffer; for example with j = 2, totChannels = 8 and 6
                         // records the limit is 5.
                         int lnLmt = Math.Min(j + totChannels - 1, strArr.Length - 1);
-                        int k = m;
+                        int k = j;
                         while (k <= lnLmt)
                         {
                             // Records of three characters or fewer carry no value after the tag
@@ -485,7 +482,7 @@ namespace DataLogger1
             int lstVal = -1000;
             foreach (int[] valueArray in valList)
             {
-                for (int i = 0, loopTo = valueArray.Count() - 1; i <= loopTo; i++)
+                for (int i = 0, loopTo = valueArray.Length - 1; i <= loopTo; i++)
                 {
                     if (valueArray[i] > lstVal)
                         lstVal = valueArray[i];
@@ -537,8 +534,6 @@ namespace DataLogger1
                 }
                 DataGridView2.DataSource = objDt.Tables[0];
                 DataGridView2.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.DisplayedCells;
-                int cnt = DataGridView2.RowCount - 1;
-                int icnt = DataGridView2.ColumnCount;
             }
         }
 
@@ -556,10 +551,9 @@ namespace DataLogger1
                     cnt = loadValues1(i).Length;
                     yValues.Add(loadValues1(i));
                 }
-                int m = 0;
                 // The loop is inclusive of cnt, so tmvalues gets one more entry than each channel
                 // array; cnt comes from the last channel read.
-                for (int i = m, loopTo1 = cnt; i <= loopTo1; i++)
+                for (int i = 0, loopTo1 = cnt; i <= loopTo1; i++)
                     tmvalues.Add(i * interval);
                 PictureBox1.Refresh();
                 PictureBox2.Refresh();
@@ -722,7 +716,6 @@ namespace DataLogger1
             w.WriteLine(ComboBox7.SelectedIndex.ToString());
             w.Flush();
             w.Close();
-            w = null;
         }
         public void loadConfigData()
         {
@@ -731,7 +724,6 @@ namespace DataLogger1
             r = new System.IO.StreamReader(confFilePath);
             inLine = r.ReadToEnd();
             r.Close();
-            r = null;
             string[] str;
             // The file is split only on CR, so every field after the first still starts with LF;
             // Convert.ToInt32 accepts this surrounding whitespace.
@@ -739,9 +731,7 @@ namespace DataLogger1
             // Indexes follow the order written by saveConfigData: 7 is the interval, 8 the channel
             // count, 9 the threshold channel, 10 the threshold percent and 11 the unit index.
             totChannels = System.Convert.ToInt32(str[8]);
-            var grid = DataGridView1;
-            setColumns(ref grid, totChannels);
-            DataGridView1 = grid;
+            setColumns(DataGridView1, totChannels);
             // The unit index 0, 1, 2 maps to hours, minutes and seconds; Timer1.Interval is in
             // milliseconds, so 5 minutes gives 300000.
             switch (System.Convert.ToInt32(str[11]))
@@ -907,9 +897,7 @@ namespace DataLogger1
                 cmMngr1.WriteData(Conversions.ToString(appendZero(3, TextBox1.Text)[2]));
                 System.Threading.Thread.Sleep(1000);
                 totChannels = Conversions.ToInteger(ComboBox8.Items[ComboBox8.SelectedIndex]);
-                var grid = DataGridView1;
-                setColumns(ref grid, totChannels);
-                DataGridView1 = grid;
+                setColumns(DataGridView1, totChannels);
                 thrChannel = Conversions.ToInteger(ComboBox9.Items[ComboBox9.SelectedIndex]);
                 // Converts the percent to a raw count, for example 50 % of 1024 gives 512.
                 ThrValue = (int)Math.Round(MAX_VALUE * System.Convert.ToInt32(TextBox1.Text) / 100d);
