@@ -282,9 +282,9 @@ namespace DataLogger1
             while (i > tickGap)
             {
                 g.DrawLine(pen, new Point(stp.X, i), new Point(stp.X - 5, i));
-                // Labels convert the pixel offset to volts over a 0..MAX_VALUE range of 5 V; with
-                // gap 41 the second tick reads 41 / 1024 * 5 = 0.2.
-                g.DrawString(string.Format("{0:n1}", Math.Round(Conversions.ToDouble(cnt * tickGap) / resY) / MAX_VALUE * 5.0d), Font, Brushes.Green, new Point(stp.X - 30, i - 10));
+                // Labels convert the pixel offset to volts over a 0..MAX_VALUE range of Vmax (5 V);
+                // with gap 41 the second tick reads 41 / 1024 * 5 = 0.2.
+                g.DrawString(string.Format("{0:n1}", Math.Round(Conversions.ToDouble(cnt * tickGap) / resY) / MAX_VALUE * Vmax), Font, Brushes.Green, new Point(stp.X - 30, i - 10));
                 cnt += 1;
                 i -= tickGap;
             }
