@@ -797,41 +797,41 @@ namespace DataLogger1
         /// </summary>
         public string appendZero(int len, string val)
         {
-            string bus;
+            string padded;
             switch (len - val.Length) // number of leading zeros to be added
             {
                 case 0:
                     {
-                        bus = val;
+                        padded = val;
                         break;
                     }
 
                 case 1:
                     {
-                        bus = "0" + val;
+                        padded = "0" + val;
                         break;
                     }
 
                 case 2:
                     {
-                        bus = "00" + val;
+                        padded = "00" + val;
                         break;
                     }
 
                 default:
                     {
-                        bus = val;
+                        padded = val;
                         break;
                     }
             }
 
-            return bus;
+            return padded;
         }
 
         private void Button6_Click(object sender, EventArgs e)
         {
-            var imf = new Settings();
-            imf.Show();
+            var settingsForm = new Settings();
+            settingsForm.Show();
         }
 
         private void Button4_Click_2(object sender, EventArgs e)
